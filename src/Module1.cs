@@ -26,13 +26,13 @@ namespace ConsoleApp41
             Console.WriteLine();
             mainDiagonalSum = 0;
             int lastRow = checked(size - 1);
+            VBMath.Randomize();
             // With n of zero or less, no rows are printed and both sums stay 0.
             for (int row = 0; row <= lastRow; row = checked(row + 1))
             {
                 int lastColumn = checked(size - 1);
                 for (int column = 0; column <= lastColumn; column = checked(column + 1))
                 {
-                    VBMath.Randomize();
                     // Rnd returns a value in [0, 1), so 9 * Rnd floors to 0..8 and adding 1 gives
                     // a digit from 1 to 9.
                     value = checked((int)Math.Round(1f + Conversion.Int(9f * VBMath.Rnd())));

@@ -12,6 +12,7 @@ namespace ConsoleApp41.Tests
         [InlineData(4)]
         [InlineData(5)]
         [InlineData(0)]
+        [InlineData(40)]
         public void PrintsGridBetweenBordersAndItsDiagonalSums(int n)
         {
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "ConsoleApp41.dll"))
@@ -36,6 +37,11 @@ namespace ConsoleApp41.Tests
             int[][] grid = rows.Select(row => row.Where(char.IsDigit).Select(c => c - '0').ToArray()).ToArray();
             Assert.Equal("Сумма диагонали \\ = " + Enumerable.Range(0, n).Sum(i => grid[i][i]), lines[4 + n]);
             Assert.Equal("Сумма диагонали / = " + Enumerable.Range(0, n).Sum(i => grid[i][n - 1 - i]), lines[5 + n]);
+            // A generator reseeded from the timer for every cell repeats its digits 256 cells
+            // later within one timer tick; random digits match there about one time in nine.
+            int[] digits = grid.SelectMany(row => row).ToArray();
+            int pairs = Math.Max(digits.Length - 256, 0);
+            Assert.InRange(Enumerable.Range(0, pairs).Count(k => digits[k] == digits[k + 256]), 0, pairs / 6);
         }
     }
 }
