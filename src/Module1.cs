@@ -10,12 +10,8 @@ namespace ConsoleApp41
         public static void Main()
         {
             Console.WriteLine("Задание 6:");
-            int mainDiagonalSum;
-            int size;
-            int value = 0;
-            size = 0;
             Console.Write("Введите n = ");
-            size = Conversions.ToInteger(Console.ReadLine());
+            int size = Conversions.ToInteger(Console.ReadLine());
             Console.WriteLine("Случайно сгенерированный массив: ");
             int antiDiagonalSum = 0;
             // Each cell prints three characters, so size + 1 dashes of "---" run one cell wider
@@ -24,7 +20,7 @@ namespace ConsoleApp41
             for (int i = 1; i <= borderLength; i = checked(i + 1))
                 Console.Write("---");
             Console.WriteLine();
-            mainDiagonalSum = 0;
+            int mainDiagonalSum = 0;
             int lastRow = checked(size - 1);
             VBMath.Randomize();
             // With n of zero or less, no rows are printed and both sums stay 0.
@@ -35,7 +31,7 @@ namespace ConsoleApp41
                 {
                     // Rnd returns a value in [0, 1), so 9 * Rnd floors to 0..8 and adding 1 gives
                     // a digit from 1 to 9.
-                    value = checked((int)Math.Round(1f + Conversion.Int(9f * VBMath.Rnd())));
+                    int value = checked((int)Math.Round(1f + Conversion.Int(9f * VBMath.Rnd())));
                     // When n is odd, the centre cell lies on both diagonals. It takes the
                     // main-diagonal colours here but is still added to both sums below.
                     if (row == column)
