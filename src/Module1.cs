@@ -31,7 +31,7 @@ namespace ConsoleApp41
                 {
                     // Rnd returns a value in [0, 1), so 9 * Rnd floors to 0..8 and adding 1 gives
                     // a digit from 1 to 9.
-                    int value = checked((int)Math.Round(1f + Conversion.Int(9f * VBMath.Rnd())));
+                    int value = checked((int)(1f + Conversion.Int(9f * VBMath.Rnd())));
                     // When n is odd, the centre cell lies on both diagonals. It takes the
                     // main-diagonal colours here but is still added to both sums below.
                     if (row == column)
